@@ -107,7 +107,7 @@ namespace model
 
         public static void RefreshCharacters()
         {
-            for (int i = 0; i < GameScr.fu2.size(); i++)
+            for (int i = 0; i < GameScr.fu2.Size(); i++)
             {
                 NearbyPlayer obj = (NearbyPlayer)GameScr.fu2.elementAt(i);
                 // The local player's entry is skipped, so it keeps the link set by the
@@ -121,7 +121,7 @@ namespace model
 
         public static void ClearCharacter(int playerID)
         {
-            for (int i = 0; i < GameScr.fu2.size(); i++)
+            for (int i = 0; i < GameScr.fu2.Size(); i++)
             {
                 NearbyPlayer obj =(NearbyPlayer) GameScr.fu2.elementAt(i);
                 // Only the first entry with a matching id is cleared, because the method returns

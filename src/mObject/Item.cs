@@ -1,0 +1,9 @@
+/*
+ * The item that an ItemStand holds.
+ */
+namespace mObject
+{
+    public class Item
+    {
+    }
+}

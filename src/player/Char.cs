@@ -1,0 +1,22 @@
+/*
+ * A character: cc2 is its id, and myChar returns the local player's own character, made on the
+ * first call.
+ */
+namespace player
+{
+    public class Char
+    {
+        private static Char me;
+
+        public int cc2;
+
+        public static Char myChar()
+        {
+            if (me == null)
+            {
+                me = new Char();
+            }
+            return me;
+        }
+    }
+}
