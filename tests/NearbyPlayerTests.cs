@@ -45,14 +45,13 @@ namespace tests
             GameScr.fu2.addElement(me);
             GameScr.fu2.addElement(arriving);
             GameScr.fu2.addElement(leaving);
-            me.Character = null;
             Char arrived = new Char { cc2 = 300 };
             GameScr.charsOnScreen.removeAllElements();
             GameScr.charsOnScreen.addElement(arrived);
 
             NearbyPlayer.RefreshCharacters();
 
-            Assert.Null(me.Character);
+            Assert.Same(Char.myChar(), me.Character);
             Assert.Same(arrived, arriving.Character);
             Assert.Null(leaving.Character);
         }
