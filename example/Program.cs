@@ -24,12 +24,12 @@ namespace example
             Console.WriteLine("item 1 big image: " + ItemRegistry.GetBigImageId(1));
             Console.WriteLine("item 2 big image: " + ItemRegistry.GetBigImageId(2));
 
-            Char.myChar().cc2 = 1000;
-            GameScr.charsOnScreen.addElement(new Char { cc2 = 2000 });
+            Char.myChar().charID = 1000;
+            GameScr.charsOnScreen.addElement(new Char { charID = 2000 });
             NearbyPlayer me = new NearbyPlayer(1000, 2, "me", true);
             NearbyPlayer other = new NearbyPlayer(2000, 5, "other", false);
             Console.WriteLine("me links to the local player's character: " + (me.Character == Char.myChar()));
-            Console.WriteLine("other links to the character on screen with id " + other.Character.cc2);
+            Console.WriteLine("other links to the character on screen with id " + other.Character.charID);
         }
     }
 }

@@ -11,12 +11,12 @@ namespace tests
 {
     public class NearbyPlayerTests
     {
-        private readonly Char other = new Char { cc2 = 200 };
+        private readonly Char other = new Char { charID = 200 };
 
         public NearbyPlayerTests()
         {
-            Char.myChar().cc2 = 100;
-            GameScr.fu2.removeAllElements();
+            Char.myChar().charID = 100;
+            GameScr.nearbyPlayers.removeAllElements();
             GameScr.charsOnScreen.removeAllElements();
             GameScr.charsOnScreen.addElement(other);
         }
@@ -42,10 +42,10 @@ namespace tests
             NearbyPlayer me = new NearbyPlayer(100, 0, "me", true);
             NearbyPlayer arriving = new NearbyPlayer(300, 0, "arriving", false);
             NearbyPlayer leaving = new NearbyPlayer(200, 0, "leaving", false);
-            GameScr.fu2.addElement(me);
-            GameScr.fu2.addElement(arriving);
-            GameScr.fu2.addElement(leaving);
-            Char arrived = new Char { cc2 = 300 };
+            GameScr.nearbyPlayers.addElement(me);
+            GameScr.nearbyPlayers.addElement(arriving);
+            GameScr.nearbyPlayers.addElement(leaving);
+            Char arrived = new Char { charID = 300 };
             GameScr.charsOnScreen.removeAllElements();
             GameScr.charsOnScreen.addElement(arrived);
 
@@ -61,8 +61,8 @@ namespace tests
         {
             NearbyPlayer first = new NearbyPlayer(200, 0, "first", false);
             NearbyPlayer second = new NearbyPlayer(200, 0, "second", false);
-            GameScr.fu2.addElement(first);
-            GameScr.fu2.addElement(second);
+            GameScr.nearbyPlayers.addElement(first);
+            GameScr.nearbyPlayers.addElement(second);
 
             NearbyPlayer.ClearCharacter(200);
 

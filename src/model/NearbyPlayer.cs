@@ -3,7 +3,7 @@
  * and linking the entry to its on-screen character. The second constructor resolves that character
  * at once, using the local player's own character when the ids match and GameScr.get otherwise.
  * On-screen characters come and go, so RefreshCharacters re-resolves every entry held in
- * GameScr.fu2, and ClearCharacter drops the link for one id.
+ * GameScr.nearbyPlayers, and ClearCharacter drops the link for one id.
  */
 using player;
 using screen;
@@ -97,7 +97,7 @@ namespace model
             this.Name = name;
             // The local player is checked first, so its entry links to its own character rather
             // than to a GameScr lookup.
-            if (playerID == Char.myChar().cc2)
+            if (playerID == Char.myChar().charID)
             {
                 this.Character = Char.myChar();
                 return;
@@ -107,12 +107,12 @@ namespace model
 
         public static void RefreshCharacters()
         {
-            for (int i = 0; i < GameScr.fu2.Size(); i++)
+            for (int i = 0; i < GameScr.nearbyPlayers.Size(); i++)
             {
-                NearbyPlayer obj = (NearbyPlayer)GameScr.fu2.elementAt(i);
+                NearbyPlayer obj = (NearbyPlayer)GameScr.nearbyPlayers.elementAt(i);
                 // The local player's entry is skipped, so it keeps the link set by the
                 // constructor.
-                if (obj.CharId != Char.myChar().cc2)
+                if (obj.CharId != Char.myChar().charID)
                 {
                     obj.Character = GameScr.get(obj.CharId);
                 }
@@ -121,9 +121,9 @@ namespace model
 
         public static void ClearCharacter(int playerID)
         {
-            for (int i = 0; i < GameScr.fu2.Size(); i++)
+            for (int i = 0; i < GameScr.nearbyPlayers.Size(); i++)
             {
-                NearbyPlayer obj =(NearbyPlayer) GameScr.fu2.elementAt(i);
+                NearbyPlayer obj =(NearbyPlayer) GameScr.nearbyPlayers.elementAt(i);
                 // Only the first entry with a matching id is cleared, because the method returns
                 // right after it.
                 if (obj.CharId == playerID)

@@ -1,5 +1,5 @@
 /*
- * A character: cc2 is its id, and myChar returns the local player's own character, made on the
+ * A character: charID is its id, and myChar returns the local player's own character, made on the
  * first call.
  */
 namespace player
@@ -8,7 +8,7 @@ namespace player
     {
         private static Char me;
 
-        public int cc2;
+        public int charID;
 
         public static Char myChar()
         {

@@ -1,6 +1,6 @@
 /*
- * The game screen's shared lists: fu2 holds the NearbyPlayer entries, and charsOnScreen the
- * characters now on screen, which callers fill and get looks up by id.
+ * The game screen's shared lists: nearbyPlayers holds the NearbyPlayer entries, and charsOnScreen
+ * the characters now on screen, which callers fill and get looks up by id.
  */
 using lib;
 using model;
@@ -10,19 +10,19 @@ namespace screen
 {
     public class GameScr
     {
-        public static SynchronizedVector<NearbyPlayer> fu2 = new SynchronizedVector<NearbyPlayer>();
+        public static SynchronizedVector<NearbyPlayer> nearbyPlayers = new SynchronizedVector<NearbyPlayer>();
 
         public static SynchronizedVector<Char> charsOnScreen = new SynchronizedVector<Char>();
 
         /// <summary>
-        /// The character on screen whose cc2 is charId, or null when none is.
+        /// The character on screen whose charID is charId, or null when none is.
         /// </summary>
         public static Char get(int charId)
         {
             for (int i = 0; i < charsOnScreen.Size(); i++)
             {
                 Char c = charsOnScreen.elementAt(i);
-                if (c.cc2 == charId)
+                if (c.charID == charId)
                 {
                     return c;
                 }
