@@ -1,5 +1,5 @@
 /*
- * Reads bytes from a stream: avalable tells how many are left, and readFully reads exactly the
+ * Reads bytes from a stream: available tells how many are left, and readFully reads exactly the
  * number asked for or throws when the stream ends first.
  */
 using System.IO;
@@ -15,7 +15,7 @@ namespace lib
 			this.stream = stream;
 		}
 
-		public int avalable()
+		public int available()
 		{
 			return (int)(stream.Length - stream.Position);
 		}

@@ -24,11 +24,11 @@ namespace lib
 			{
 				fileName = fileName.Substring(1);
 			}
-			return assestsDir + fileName.Replace('/', '\\');
+			return assetsDir + fileName.Replace('/', '\\');
 		}
         public static Stream getResourceAsStream(String fileName)
         {
-            return assestFolder.GetFileAsync(getResourcePath(fileName)).AsTask().GetAwaiter().GetResult().OpenStreamForReadAsync().GetAwaiter().GetResult();
+            return assetsFolder.GetFileAsync(getResourcePath(fileName)).AsTask().GetAwaiter().GetResult().OpenStreamForReadAsync().GetAwaiter().GetResult();
         }
 
         public static Stream getDataReadStream(String fileName)
@@ -60,9 +60,9 @@ namespace lib
 			}
 		}
         
-		static String assestsDir =  @"Assets\";
+		static String assetsDir =  @"Assets\";
 
-        static Windows.Storage.StorageFolder assestFolder = Package.Current.InstalledLocation;
+        static Windows.Storage.StorageFolder assetsFolder = Package.Current.InstalledLocation;
         static Windows.Storage.StorageFolder dataFolder  = ApplicationData.Current.LocalFolder;
 
 
@@ -129,7 +129,7 @@ namespace lib
 					@is = getDataReadStream(name);
 				}
 				MyDataInputStream dis = new MyDataInputStream(@is);
-				byte[] buff = new byte[dis.avalable()];
+				byte[] buff = new byte[dis.available()];
 				dis.readFully(buff, 0, buff.Length);
 				dis.close();
 				return buff;
