@@ -173,7 +173,7 @@ namespace lib
 
 		}
 
-		public static void saveRMS(String name, byte[] ab)
+		public static void saveRMS(String name, byte[] data)
 		{
 			if (name == null)
 			{
@@ -186,7 +186,7 @@ namespace lib
 			try
 			{
 				dos = new MyDataOutputStream(getDataWriteStream(name));
-				dos.write(ab, 0, ab.Length);
+				dos.write(data, 0, data.Length);
 				dos.flush();
 			}
 			catch (Exception ex)

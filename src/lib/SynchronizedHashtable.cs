@@ -37,13 +37,13 @@ namespace lib
 			}
 		}
 
-		public void remove(K val)
+		public void remove(K key)
 		{
 			lock (this)
 			{
-				if (ContainsKey(val))
+				if (ContainsKey(key))
 				{
-					Remove(val);
+					Remove(key);
 				}
 			}
 		}

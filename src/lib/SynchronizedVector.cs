@@ -23,11 +23,11 @@ namespace lib
 		 * greater than its capacity.
 	   */
 
-		public void addElement(E var1)
+		public void addElement(E val)
 		{
 			lock (this)
 			{
-                Add(var1);
+                Add(val);
 			}
 		}
 
@@ -96,19 +96,19 @@ namespace lib
 		/// <summary>
 		/// The element comes first and the index second, the reverse of the wrapped Insert call.
 		/// </summary>
-		public void insertElementAt(E var1, int var2)
+		public void insertElementAt(E val, int index)
 		{
 			lock (this)
 			{
-				Insert(var2, var1);
+				Insert(index, val);
 			}
 		}
 
-		public void removeElementAt(int var1)
+		public void removeElementAt(int index)
 		{
 			lock (this)
 			{
-				RemoveAt(var1);
+				RemoveAt(index);
 			}
 		}
 

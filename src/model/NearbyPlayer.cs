@@ -30,7 +30,7 @@ namespace model
 
         public int Tier;
 
-        public NearbyPlayer(sbyte crystal, int cout, string name, int cID)
+        public NearbyPlayer(sbyte crystal, int level, string name, int cID)
         {
             // Crystal values outside 0 to 6 match no case and leave ModelId at its default of 0.
             switch (crystal)
@@ -58,9 +58,9 @@ namespace model
                     break;
             }
             this.Name = name;
-            // In this constructor the cout argument becomes Level and cID becomes Tier, while
+            // In this constructor the level argument becomes Level and cID becomes Tier, while
             // CharId and Character stay unset.
-            this.Level = cout;
+            this.Level = level;
             this.Tier = cID;
         }
 
