@@ -3,7 +3,6 @@
  * on the instance, and a missing key yields the default value instead of throwing.
  */
 using System.Collections.Generic;
-using Windows.Storage;
 
 namespace lib
 {
