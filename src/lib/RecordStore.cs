@@ -79,7 +79,7 @@ namespace lib
 		{
 			for (int i = 0; i < data.Length; i++)
 			{
-				data[i] = (byte)((byte)data[i] ^ (byte)key[i % key.Length]);
+				data[i] = (byte)(data[i] ^ key[i % key.Length]);
 			}
 			return data;
 		}
@@ -88,7 +88,7 @@ namespace lib
 		{
 			for (int i = 0; i < data.Length; i++)
 			{
-				data[i] = (byte)((byte)data[i] ^ (byte)key[i % key.Length]);
+				data[i] = (byte)(data[i] ^ key[i % key.Length]);
 			}
 			return data;
 		}

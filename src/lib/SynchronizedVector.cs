@@ -43,7 +43,7 @@ namespace lib
 				{
 					return default(E);
 				}
-				return (E)this[0];
+				return this[0];
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace lib
                 {
                     return default(E);
                 }
-                return (E)this[Count-1];
+                return this[Count-1];
             }
 
         }
@@ -72,7 +72,7 @@ namespace lib
 				{
 					throw new System.IndexOutOfRangeException("Out Range Vector: " + index + "/" + Count);
 				}
-				return (E)this[index];
+				return this[index];
 			}
 		}
 

@@ -109,7 +109,7 @@ namespace model
         {
             for (int i = 0; i < GameScr.nearbyPlayers.Size(); i++)
             {
-                NearbyPlayer obj = (NearbyPlayer)GameScr.nearbyPlayers.elementAt(i);
+                NearbyPlayer obj = GameScr.nearbyPlayers.elementAt(i);
                 // The local player's entry is skipped, so it keeps the link set by the
                 // constructor.
                 if (obj.CharId != Char.myChar().charID)
@@ -123,7 +123,7 @@ namespace model
         {
             for (int i = 0; i < GameScr.nearbyPlayers.Size(); i++)
             {
-                NearbyPlayer obj =(NearbyPlayer) GameScr.nearbyPlayers.elementAt(i);
+                NearbyPlayer obj = GameScr.nearbyPlayers.elementAt(i);
                 // Only the first entry with a matching id is cleared, because the method returns
                 // right after it.
                 if (obj.CharId == playerID)
