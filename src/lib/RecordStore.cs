@@ -55,7 +55,7 @@ namespace lib
                 dataFolder.GetFileAsync(fileName).AsTask().GetAwaiter().GetResult().DeleteAsync().AsTask().GetAwaiter().GetResult();
 
             }
-			catch (Exception ignored)
+			catch (Exception)
 			{
 			}
 		}
@@ -124,7 +124,7 @@ namespace lib
 					@is = getResourceAsStream("x" + mGraphics.zoomLevel + "/x" + mGraphics.zoomLevel + "/Small" + name + ".png");
 				}
                 
-				catch (Exception e)
+				catch (Exception)
 				{
 					@is = getDataReadStream(name);
 				}
@@ -134,7 +134,7 @@ namespace lib
 				dis.close();
 				return buff;
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 			}
 			// Reached when both sources fail or reading throws.
@@ -165,7 +165,7 @@ namespace lib
                  return System.Text.Encoding.GetEncoding("UTF-8").GetString(buff, 0, buff.Length);
 
             }
-			catch (Exception ex)
+			catch (Exception)
 			{
 			}
             // Used only when UTF-8 decoding throws.
@@ -199,7 +199,7 @@ namespace lib
 				{
 					dos.close();
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 				}
 			}
